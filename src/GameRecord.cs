@@ -266,13 +266,13 @@ namespace SR2020
                     j = j + 1;
                     int ee = sData.Substring(j).IndexOf("\"");
                     // When the closing quote lies past the next comma, the comma sits inside the
-                    // quotes, so i is moved to the first comma after the closing quote. Both ee
-                    // and that comma position are counted from j, so for "a,b",c the element is
-                    // a,b.
+                    // quotes, so i is moved to the first comma after the closing quote. ee is
+                    // counted from j and i from the opening quote at j - 1, so for "a,b",c the
+                    // element is a,b wherever it stands on the line.
                     if (ee > i)
                     {
                         i = ee + 1;
-                        for (; i < sData.Length && sData[i] != ',';) i++;
+                        for (; j - 1 + i < sData.Length && sData[j - 1 + i] != ',';) i++;
                     }
                     if (j >= sData.Length || ee <= -1) break;
                     // Only the text between the quotes is kept; anything between the closing quote
@@ -382,12 +382,11 @@ namespace SR2020
         {
             if (!IsValid) return;
             m_nMaxElements = nCapacity;
-            // Scans forward until a record whose first field equals the tag. If the tag is never
-            // found, the last record read remains in the list.
-            while(bEOF == false)
+            // Scans forward from the first record until a record whose first field equals the
+            // tag. If the tag is never found, the last record read remains in the list.
+            while(bEOF == false && GetString(0) != sTagWord)
             {
                 GetNextRecord();
-                if( GetString(0) == sTagWord) break;
             }
             // Drops the tag word so field 0 becomes the first real value.
             RemoveAt(0);

@@ -259,7 +259,7 @@ namespace SR2020 {
             this.AmphibradioButton.Size = new System.Drawing.Size(129, 21);
             this.AmphibradioButton.TabIndex = 10;
             this.AmphibradioButton.TabStop = true;
-            this.AmphibradioButton.Text = "Amphibious";
+            this.AmphibradioButton.Text = "Amphib";
             this.AmphibradioButton.UseVisualStyleBackColor = true;
             this.AmphibradioButton.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 

@@ -145,9 +145,7 @@ namespace SR2020 {
 				m_ListClasses.Add("Industrial");	// 36
 				m_ListClasses.Add("Military");		// 37
 				m_ListClasses.Add("Naval");			// 38
-
-                // Index 39 (constBase) gets no name here, so after this Add the comments 40 and 41
-                // only hold if the list already has 39 entries.
+				m_ListClasses.Add("Base");			// 39
                 m_ListClasses.Add("Transport Helos");	// 40
                 m_ListClasses.Add("Naval Air");         // 41
 			}
@@ -719,10 +717,10 @@ namespace SR2020 {
 		}
 		
 		private void KeepSelectionsbutton_Click(object sender, EventArgs e) {
-			// Removing items during foreach over Items changes the collection being enumerated.
-			foreach (ListViewItem li in listView.Items) {
-				if (!li.Selected)
-					li.Remove();
+			// Walks back from the end, so a removal does not shift the items still to be tested.
+			for (int i = listView.Items.Count - 1; i >= 0; i--) {
+				if (!listView.Items[i].Selected)
+					listView.Items[i].Remove();
 			}
 			
             RecordNolabel.Text = Convert.ToString(listView.Items.Count);
@@ -929,9 +927,9 @@ namespace SR2020 {
                 }
 
                 int n = 0;
-                // n walks the editor rows while i walks the list columns. This skips unused
-                // elements so each editor row lands on its own column.
-                for (int i = 0; i < m_ColumnList.Items.Count; i++) {
+                // n walks the editor rows while i walks the list columns, until every row is
+                // copied. This skips unused elements so each editor row lands on its own column.
+                for (int i = 0; n < m_ColumnList.Items.Count; i++) {
                     if (!m_UnitElementArray[i].bUnused) {
                         listView.Items[m_nSourceRow].SubItems[i].Text = m_ColumnList.Items[n++].SubItems[1].Text;
                     }
@@ -1346,9 +1344,6 @@ namespace SR2020 {
                 Application.DoEvents();
 
             }
-
-            // The last line is written a second time after the loop.
-            sw.WriteLine(sTemp);
 
             sw.Flush();
             sw.Close();

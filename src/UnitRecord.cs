@@ -1701,6 +1701,18 @@ namespace SR2020
         }
 
         /// <summary>
+        /// The elements that the browser names: the ID, the name, the class (its field and its
+        /// editor row) and the editor row that lets '*' through.
+        /// </summary>
+        public enum UnitElements
+        {
+            eID = const_nUnitID,
+            eName = const_nUnitName,
+            eType = const_nUnitClass,
+            eRestricted = 11
+        }
+
+        /// <summary>
         /// This is the value type of a column as used by the element array. eNone marks placeholder
         /// columns that hold no typed field.
         /// </summary>

@@ -1,0 +1,124 @@
+using System;
+using System.ComponentModel;
+using System.Windows;
+using Microsoft.Win32;
+
+namespace SR2020
+{
+    /// <summary>
+    /// Interaction logic for MainWindow.xaml: opens the unit file and the game text file, and
+    /// hands them to the browser, whose Save and Save As are on this window's menu.
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        const string constsAppKey = "Software\\SR2020";
+        const string constsFilesKey = "Files";
+        const string constsUnitFileTag = "UnitFile";
+        const string constsTextFileTag = "TextFile";
+
+        private CRegistryKey m_cRegistry;
+        private string m_sUnitFile;
+        private UnitRecord m_UnitsFile;
+        private ClassFile m_ListClasses;
+        private UnitRecord.UnitElement[] m_UnitElementArray;
+        private MultiColumnForm m_Browser;
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            m_cRegistry = new CRegistryKey(constsAppKey, false);
+        }
+
+        private void OpenMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            // The dialogs offer the files that were opened last time
+            RegistryKey cKey = m_cRegistry.CreateSubKey(constsFilesKey);
+            string sUnitFile = AskForFile("Open the unit file", m_cRegistry.GetValueStr(cKey, constsUnitFileTag, ""));
+            string sTextFile = (sUnitFile == null) ? null : AskForFile("Open the game text file", m_cRegistry.GetValueStr(cKey, constsTextFileTag, ""));
+            if (sTextFile != null)
+            {
+                m_cRegistry.SetValue(cKey, constsUnitFileTag, sUnitFile);
+                m_cRegistry.SetValue(cKey, constsTextFileTag, sTextFile);
+            }
+            cKey.Close();
+            if (sTextFile == null) return;
+
+            UnitRecord cUnits = new UnitRecord(sUnitFile);
+            ClassFile cClasses = new ClassFile(sTextFile);
+            if (!cUnits.IsValid || !cClasses.IsValid) return;
+
+            if (m_UnitsFile != null) m_UnitsFile.Close();
+            m_UnitsFile = cUnits;
+            m_ListClasses = cClasses;
+            m_sUnitFile = sUnitFile;
+            m_UnitsFile.AllocateUnitElementArray(ref m_UnitElementArray);
+            ViewerMenuItem.IsEnabled = true;
+            BrowserMenuItem.IsEnabled = true;
+        }
+
+        private string AskForFile(string sTitle, string sPathname)
+        {
+            OpenFileDialog cDialog = new OpenFileDialog();
+            cDialog.Title = sTitle;
+            cDialog.FileName = sPathname;
+            return (cDialog.ShowDialog(this) == true) ? cDialog.FileName : null;
+        }
+
+        private void BrowserMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            // The browser's FormClosing enables these again
+            OpenMenuItem.IsEnabled = false;
+            ViewerMenuItem.IsEnabled = false;
+            BrowserMenuItem.IsEnabled = false;
+            m_Browser = new MultiColumnForm(m_ListClasses, m_UnitsFile, m_UnitElementArray, this);
+            m_Browser.FormClosed += Browser_FormClosed;
+            m_Browser.Show();
+        }
+
+        private void Browser_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            m_Browser = null;
+            // The browser's Save closes the UnitRecord it was handed and goes on with one of its
+            // own, so the file is opened again as it is now.
+            m_UnitsFile.Close();
+            m_UnitsFile = new UnitRecord(m_sUnitFile);
+        }
+
+        private void FileSaveMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            if (m_Browser.Save(m_sUnitFile, false))
+                DisableSave();
+        }
+
+        private void FileSaveAsMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            SaveFileDialog cDialog = new SaveFileDialog();
+            cDialog.FileName = m_sUnitFile;
+            if (cDialog.ShowDialog(this) != true || !m_Browser.Save(cDialog.FileName, false)) return;
+
+            m_sUnitFile = cDialog.FileName;
+            RegistryKey cKey = m_cRegistry.CreateSubKey(constsFilesKey);
+            m_cRegistry.SetValue(cKey, constsUnitFileTag, m_sUnitFile);
+            cKey.Close();
+            DisableSave();
+        }
+
+        private void DisableSave()
+        {
+            FileSaveMenuItem.IsEnabled = false;
+            FileSaveAsMenuItem.IsEnabled = false;
+        }
+
+        private void Window_Closing(object sender, CancelEventArgs e)
+        {
+            // Cancel in the browser's prompt keeps both windows open
+            if (m_Browser != null && !m_Browser.PromptForSave())
+                e.Cancel = true;
+        }
+
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            m_cRegistry.CloseKey();
+        }
+    }
+}
