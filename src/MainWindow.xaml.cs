@@ -1,13 +1,16 @@
 using System;
 using System.ComponentModel;
+using System.Text;
 using System.Windows;
+using System.Windows.Controls;
 using Microsoft.Win32;
 
 namespace SR2020
 {
     /// <summary>
-    /// Interaction logic for MainWindow.xaml: opens the unit file and the game text file, and
-    /// hands them to the browser, whose Save and Save As are on this window's menu.
+    /// Interaction logic for MainWindow.xaml: opens the unit file and the game text file, hands
+    /// them to the browser, whose Save and Save As are on this window's menu, and lists the units
+    /// in the viewer.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -15,11 +18,16 @@ namespace SR2020
         const string constsFilesKey = "Files";
         const string constsUnitFileTag = "UnitFile";
         const string constsTextFileTag = "TextFile";
+        /// <summary>
+        /// Lines with this many elements or fewer are class IDs or section headers, not units.
+        /// </summary>
+        const int UNIT_ELEMENT_THRESHOLD = 15;
 
         private CRegistryKey m_cRegistry;
         private string m_sUnitFile;
         private UnitRecord m_UnitsFile;
         private ClassFile m_ListClasses;
+        private MovementTypesFile m_MoveTypes;
         private UnitRecord.UnitElement[] m_UnitElementArray;
         private MultiColumnForm m_Browser;
 
@@ -50,8 +58,10 @@ namespace SR2020
             if (m_UnitsFile != null) m_UnitsFile.Close();
             m_UnitsFile = cUnits;
             m_ListClasses = cClasses;
+            m_MoveTypes = new MovementTypesFile(sTextFile);
             m_sUnitFile = sUnitFile;
             m_UnitsFile.AllocateUnitElementArray(ref m_UnitElementArray);
+            UnitListBox.Items.Clear();
             ViewerMenuItem.IsEnabled = true;
             BrowserMenuItem.IsEnabled = true;
         }
@@ -66,7 +76,9 @@ namespace SR2020
 
         private void BrowserMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            // The browser's FormClosing enables these again
+            // The browser's Save replaces the file that the listed units point into.
+            // Its FormClosing enables these again.
+            UnitListBox.Items.Clear();
             OpenMenuItem.IsEnabled = false;
             ViewerMenuItem.IsEnabled = false;
             BrowserMenuItem.IsEnabled = false;
@@ -82,6 +94,42 @@ namespace SR2020
             // own, so the file is opened again as it is now.
             m_UnitsFile.Close();
             m_UnitsFile = new UnitRecord(m_sUnitFile);
+        }
+
+        private void ViewerMenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            // One entry a unit, in file order, read anew each time
+            UnitListBox.Items.Clear();
+            m_UnitsFile.GetRecord(m_UnitsFile.nFirstRecordIndex);
+            while (true)
+            {
+                if (m_UnitsFile.Count > UNIT_ELEMENT_THRESHOLD && m_UnitsFile.IsUnitRecord())
+                    UnitListBox.Items.Add(new UnitDisplayItem(m_UnitsFile.GetString(UnitRecord.const_nUnitName), m_UnitsFile.nCurrentLineIndex));
+                if (m_UnitsFile.bEOF || m_UnitsFile.nCurrentLineIndex == m_UnitsFile.nEndOfSection)
+                    break;
+                m_UnitsFile.GetNextRecord();
+            }
+        }
+
+        private void UnitListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            UnitDisplayItem cItem = UnitListBox.SelectedItem as UnitDisplayItem;
+            UnitTextBox.Text = "";
+            // Clearing the list leaves nothing picked
+            if (cItem == null) return;
+
+            m_UnitsFile.GetRecord(cItem.nRecordIndex);
+            m_UnitsFile.PopulateRecord();
+            StringBuilder sText = new StringBuilder();
+            sText.AppendFormat("ID: {0}\nName: {1}\nClass: {2}\nMove Type: {3}\n", m_UnitsFile.nUnitID, m_UnitsFile.szUnitName,
+                m_ListClasses[m_UnitsFile.nUnitClass], m_MoveTypes[m_UnitsFile.nMoveType]);
+            for (int i = 0; i < m_UnitElementArray.Length; i++)
+            {
+                if (!m_UnitElementArray[i].bUnused && i != UnitRecord.const_nUnitID && i != UnitRecord.const_nUnitName
+                    && i != UnitRecord.const_nUnitClass && i != UnitRecord.const_nMoveType)
+                    sText.AppendFormat("{0}: {1}\n", m_UnitElementArray[i], m_UnitsFile.GetString(i));
+            }
+            UnitTextBox.Text = sText.ToString();
         }
 
         private void FileSaveMenuItem_Click(object sender, RoutedEventArgs e)
