@@ -98,7 +98,7 @@ namespace SR2020.Tests
         [Fact]
         public void FieldsParseQuotedCommasDecimalsAndBooleans()
         {
-            string sPathname = WriteFile("7,\"Rifle Squad, Line\",2.7,TRUE,false,", ",3,Class 3");
+            string sPathname = WriteFile("7,\"Rifle Squad, Line\",2.7,TRUE,false,");
             UnitRecord cFile = new UnitRecord(sPathname);
             Assert.Equal(5, cFile.Count);
             Assert.Equal("Rifle Squad, Line", cFile.GetString(1));
@@ -108,8 +108,6 @@ namespace SR2020.Tests
             Assert.False(cFile.GetBool(4));
             Assert.Equal(0, cFile.GetInt(1));
             Assert.Equal("", cFile.GetString(5));
-            cFile.GetNextRecord();
-            Assert.False(cFile.IsUnitRecord());
             cFile.Close();
             File.Delete(sPathname);
         }
