@@ -18,10 +18,6 @@ namespace SR2020
         const string constsFilesKey = "Files";
         const string constsUnitFileTag = "UnitFile";
         const string constsTextFileTag = "TextFile";
-        /// <summary>
-        /// Lines with this many elements or fewer are class IDs or section headers, not units.
-        /// </summary>
-        const int UNIT_ELEMENT_THRESHOLD = 15;
 
         private CRegistryKey m_cRegistry;
         private string m_sUnitFile;
@@ -103,7 +99,7 @@ namespace SR2020
             m_UnitsFile.GetRecord(m_UnitsFile.nFirstRecordIndex);
             while (true)
             {
-                if (m_UnitsFile.Count > UNIT_ELEMENT_THRESHOLD && m_UnitsFile.IsUnitRecord())
+                if (m_UnitsFile.Count > MultiColumnForm.UNIT_ELEMENT_THRESHOLD && m_UnitsFile.IsUnitRecord())
                     UnitListBox.Items.Add(new UnitDisplayItem(m_UnitsFile.GetString(UnitRecord.const_nUnitName), m_UnitsFile.nCurrentLineIndex));
                 if (m_UnitsFile.bEOF || m_UnitsFile.nCurrentLineIndex == m_UnitsFile.nEndOfSection)
                     break;

@@ -47,7 +47,7 @@ namespace SR2020 {
         /// <summary>
         /// Lines with this many elements or fewer are class IDs or section headers, not units.
         /// </summary>
-        const int UNIT_ELEMENT_THRESHOLD = 15;      // Unit elements start here
+        internal const int UNIT_ELEMENT_THRESHOLD = 15;      // Unit elements start here
         const string TRUE = "true";
         const string FALSE = "false";
 		const string UNKNOWN = "Unknown";
