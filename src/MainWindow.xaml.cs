@@ -86,8 +86,8 @@ namespace SR2020
         private void Browser_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             m_Browser = null;
-            // The browser's Save closes the UnitRecord it was handed and goes on with one of its
-            // own, so the file is opened again as it is now.
+            // The browser closes the UnitRecord it was handed (or the one its Save went on with),
+            // so the file is opened again as it is now.
             m_UnitsFile.Close();
             m_UnitsFile = new UnitRecord(m_sUnitFile);
         }

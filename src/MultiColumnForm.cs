@@ -704,6 +704,7 @@ namespace SR2020 {
 				e.Cancel = true;
 				return;
 			}
+			m_UnitsFile.Close();
 			
 			m_ParentWin.FileSaveMenuItem.IsEnabled = false;
 			m_ParentWin.FileSaveAsMenuItem.IsEnabled = false;
@@ -906,18 +907,19 @@ namespace SR2020 {
                 bool bNew = false;
                 
                 ListViewItem li;
-                // If the ID in the editor differs from the row's ID, a copy of the row is appended
-                // and edited instead. The original unit stays, so the edit creates a new unit.
+                // If the ID in the editor differs from the row's ID, a copy of the row with its own
+                // cells is added at its sorted place and edited instead. The original unit stays,
+                // so the edit creates a new unit.
                 if (listView.Items[m_nSourceRow].Text != m_ColumnList.Items[0].SubItems[1].Text) {
                     li = new ListViewItem(listView.Items[m_nSourceRow].Text);
 
                     for (int i = 1; i < listView.Items[m_nSourceRow].SubItems.Count; i++)
-                        li.SubItems.Add(listView.Items[m_nSourceRow].SubItems[i]);
+                        li.SubItems.Add(listView.Items[m_nSourceRow].SubItems[i].Text);
 
                     li.ImageIndex = IS_EDITED;    // for adding new record after sort.
                     listView.Items.Add(li);
                     
-                    m_nSourceRow = listView.Items.Count - 1;
+                    m_nSourceRow = li.Index;
                     bNew = true;
 
                     int numrecs = System.Convert.ToInt32(RecordNolabel.Text);
