@@ -86,9 +86,8 @@ namespace SR2020
         private void Browser_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             m_Browser = null;
-            // The browser closes the UnitRecord it was handed (or the one its Save went on with),
-            // so the file is opened again as it is now.
-            m_UnitsFile.Close();
+            // The browser has closed the UnitRecord it was handed (or the one its Save went on
+            // with), so the file is opened again as it is now.
             m_UnitsFile = new UnitRecord(m_sUnitFile);
         }
 
