@@ -1207,8 +1207,8 @@ namespace SR2020 {
             string sOutput = "";
 
             int j = 0;
-            // A record always has 132 fields. Only the name field is wrapped in quotes, and the
-            // last comma is trimmed off.
+            // A record always has 132 fields, each followed by a comma as in the file's own lines.
+            // Only the name field is wrapped in quotes.
             for(int i = 0; i < 132; i++) {
                 if(i == (int)UnitRecord.UnitElements.eName) {
                     sOutput += "\"";
@@ -1220,7 +1220,6 @@ namespace SR2020 {
                 }
                 sOutput += ",";
             }
-            sOutput = sOutput.Remove(sOutput.Length - 1);
 
             return sOutput;
 
@@ -1350,9 +1349,9 @@ namespace SR2020 {
             sw.Flush();
             sw.Close();
 
+            m_UnitsFile.Close();
             // The .tmp copy is deleted only when it was made for this save.
             if (sFilename + ".tmp" == m_UnitsFile.sFilename) {
-                m_UnitsFile.Close();
                 File.Delete(m_UnitsFile.sFilename);
             }
 
