@@ -25,9 +25,9 @@ namespace SR2020
         // Registry functions
         public RegistryKey CreateSubKey(string sSK)
         {
-            // Opens the key if it already exists, otherwise creates it; the caller owns and must
-            // close the returned key.
-            return cAppRootKey.CreateSubKey(sSK, RegistryKeyPermissionCheck.ReadSubTree);
+            // Opens the key if it already exists, otherwise creates it, for writing; the caller
+            // owns and must close the returned key.
+            return cAppRootKey.CreateSubKey(sSK, RegistryKeyPermissionCheck.ReadWriteSubTree);
         }
         public RegistryKey OpenSubKey(string sSK)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 namespace SR2020
@@ -342,8 +343,9 @@ namespace SR2020
             double n = 0;
             if( nElement + 1 > Count || this[nElement].Length == 0) return 0;
             // Parsing as double accepts decimal text such as "2.7", which the cast truncates to 2.
-            // Unparseable text yields 0.
-            if( false == double.TryParse( this[nElement], out n)) return 0;
+            // The file writes a decimal point whatever the user's culture. Unparseable text yields
+            // 0.
+            if( false == double.TryParse( this[nElement], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out n)) return 0;
             return (int)n;
         }
 
@@ -351,7 +353,7 @@ namespace SR2020
         {
             double n = 0;
             if( nElement + 1 > Count || this[nElement].Length == 0) return 0;
-            if( false == double.TryParse( this[nElement], out n)) return 0;
+            if( false == double.TryParse( this[nElement], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out n)) return 0;
             return (float)n;
         }
 
@@ -383,13 +385,14 @@ namespace SR2020
             if (!IsValid) return;
             m_nMaxElements = nCapacity;
             // Scans forward from the first record until a record whose first field equals the
-            // tag. If the tag is never found, the last record read remains in the list.
+            // tag, and stops at the section end, where GetNextRecord no longer advances.
             while(bEOF == false && GetString(0) != sTagWord)
             {
-                GetNextRecord();
+                if (GetNextRecord() < 0 && nCurrentLineIndex == nEndOfSection) break;
             }
-            // Drops the tag word so field 0 becomes the first real value.
-            RemoveAt(0);
+            // Drops the tag word so field 0 becomes the first real value. Without the tag no
+            // fields are kept.
+            if (GetString(0) == sTagWord) RemoveAt(0); else Clear();
             // Trims to nCapacity fields so callers can index 0 to nCapacity-1.
             if (Count > m_nMaxElements) RemoveRange(m_nMaxElements, Count - m_nMaxElements);
         }
@@ -416,7 +419,8 @@ namespace SR2020
 
         public ClassFile(string sPathname) : base( MAX_CLASS_ELEMENTS, sPathname, constsTag)
         {
-            if (!IsValid) return;
+            // A file without the tag leaves no classes to name.
+            if (!IsValid || Count == 0) return;
             // Overwrites the last slot unconditionally. This throws if the tagged record yielded
             // fewer than 22 fields.
             this[21] = "Facilities";

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SR2020
@@ -34,10 +35,11 @@ namespace SR2020
             int nResult;
             if (m_Method == eCompareMethod.eInteger || m_Method == eCompareMethod.eFloat)
             {
-                // Unparseable text counts as 0, as in CSVFile.GetInt and GetFloat
+                // Unparseable text counts as 0, and a decimal point is read in any culture, as in
+                // CSVFile.GetInt and GetFloat
                 double dX, dY;
-                double.TryParse(sX, out dX);
-                double.TryParse(sY, out dY);
+                double.TryParse(sX, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dX);
+                double.TryParse(sY, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dY);
                 nResult = dX.CompareTo(dY);
             }
             else

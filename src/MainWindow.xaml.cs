@@ -50,11 +50,18 @@ namespace SR2020
             UnitRecord cUnits = new UnitRecord(sUnitFile);
             ClassFile cClasses = new ClassFile(sTextFile);
             if (!cUnits.IsValid || !cClasses.IsValid) return;
+            MovementTypesFile cMoveTypes = new MovementTypesFile(sTextFile);
+            // The browser and the viewer name the units' classes and movement types from these
+            if (cClasses.Count == 0 || cMoveTypes.Count == 0)
+            {
+                MessageBox.Show(this, string.Format("No class names or movement types in {0}.", sTextFile), "File Open Error");
+                return;
+            }
 
             if (m_UnitsFile != null) m_UnitsFile.Close();
             m_UnitsFile = cUnits;
             m_ListClasses = cClasses;
-            m_MoveTypes = new MovementTypesFile(sTextFile);
+            m_MoveTypes = cMoveTypes;
             m_sUnitFile = sUnitFile;
             m_UnitsFile.AllocateUnitElementArray(ref m_UnitElementArray);
             UnitListBox.Items.Clear();

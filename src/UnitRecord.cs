@@ -110,8 +110,8 @@ namespace SR2020
         public const int const_nUrban = 0x58;
         private const int const_nTransport = 0x59;
         /// <summary>
-        /// This index (90) is the one PopulateRecord reads into m_bBridging. const_nBridgingUnit
-        /// (0x4b = 75) is not read anywhere in this file.
+        /// This index (90) is an unused placeholder; PopulateRecord reads m_bBridging from
+        /// const_nBridgingUnit (0x4b = 75).
         /// </summary>
         private const int const_nBridging = 90;
         private const int const_nRubble = 0x5b;
@@ -475,7 +475,7 @@ namespace SR2020
             this.m_bUseShortDeck = this.GetBool(const_nUseShortDeck);
             this.m_bUseLongDeck = this.GetBool(const_nUseLongDeck);
             this.m_bAmphibunit = this.GetBool(const_nAmphibunit);
-            this.m_bBridging = this.GetBool(const_nBridging);
+            this.m_bBridging = this.GetBool(const_nBridgingUnit);
             this.m_bDemolition = this.GetBool(const_nDemolition);
             this.m_bEngineer = this.GetBool(const_nEngineer);
             this.m_bDockToUnload = this.GetBool(const_nDockToUnload);

@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -41,6 +44,23 @@ namespace SR2020.Tests
         }
 
         [Fact]
+        public void GameRecordsWithoutTheirTagInTheSectionKeepNoFields()
+        {
+            // A header ends the section before the tag; in the other file no line holds the tag
+            string sHeader = WriteFile("1,a,b", "&&NEXT", "milclass,Infantry");
+            string sNoTag = WriteFile("1,a,b");
+            Task<ClassFile> cRead = Task.Run(() => new ClassFile(sHeader));
+            Assert.True(cRead.Wait(10000));
+            Assert.Empty(cRead.Result);
+            MovementTypesFile cMoves = new MovementTypesFile(sNoTag);
+            Assert.Empty(cMoves);
+            cRead.Result.Close();
+            cMoves.Close();
+            File.Delete(sHeader);
+            File.Delete(sNoTag);
+        }
+
+        [Fact]
         public void UnitRecordHoldsTheFirstUnitAfterConstruction()
         {
             UnitRecord cUnits = new UnitRecord(Stub("units.csv"));
@@ -53,6 +73,16 @@ namespace SR2020.Tests
             UnitRecord.UnitElement[] elements = null;
             Assert.True(cUnits.AllocateUnitElementArray(ref elements));
             Assert.Equal(UnitRecord.constMaxElement + 1, elements.Length);
+
+            // Bridging is column 75; column 90 is an unused placeholder
+            string[] sFields = new string[UnitRecord.constMaxElement + 1];
+            sFields[0] = "9";
+            sFields[75] = "True";
+            string sPathname = WriteFile(string.Join(",", sFields));
+            UnitRecord cBridging = new UnitRecord(sPathname);
+            Assert.True(cBridging.bBridging);
+            cBridging.Close();
+            File.Delete(sPathname);
         }
 
         [Fact]
@@ -108,6 +138,18 @@ namespace SR2020.Tests
             Assert.False(cFile.GetBool(4));
             Assert.Equal(0, cFile.GetInt(1));
             Assert.Equal("", cFile.GetString(5));
+            // The file's decimal point holds where the user's culture writes a comma
+            CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(2.7f, cFile.GetFloat(2));
+                Assert.Equal(2, cFile.GetInt(2));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cCulture;
+            }
             cFile.Close();
             File.Delete(sPathname);
         }
@@ -127,6 +169,19 @@ namespace SR2020.Tests
             Assert.True(cSorter.Compare(cTen, cNine) < 0);
             cSorter.Order = SortOrder.Descending;
             Assert.True(cSorter.Compare(cTen, cNine) > 0);
+            // Float columns read the file's decimal point in any culture
+            CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                cNine.SubItems[1].Text = "2.75";
+                cSorter.Method = (ListViewColumnSorter.eCompareMethod)UnitRecord.eDatatype.eFloat;
+                Assert.True(cSorter.Compare(cTen, cNine) < 0);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cCulture;
+            }
         }
 
         [Fact]
