@@ -80,7 +80,8 @@ namespace SR2020 {
             this.NextUnitIDlabel = new System.Windows.Forms.Label();
             this.UnitIDlabel = new System.Windows.Forms.Label();
             this.EditCancelbutton = new System.Windows.Forms.Button();
-            this.toolTip = new System.Windows.Forms.ToolTip();
+            this.components = new System.ComponentModel.Container();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.LandgroupBox.SuspendLayout();
             this.SeagroupBox.SuspendLayout();
             this.AirgroupBox.SuspendLayout();

@@ -191,7 +191,7 @@ namespace SR2020 {
             toolTip.SetToolTip(FacilityUrbanradioButton, "Selects all villages, towns and cities.");
             toolTip.SetToolTip(FacilityMilitaryradioButton, "Selects all Military-compatable facilities.");
             toolTip.SetToolTip(FacilityIndustrialradioButton, "Selects all non-military industrial facilities.");
-            toolTip.SetToolTip(NavalAirradioButton, "Selects all Naval-compatable facilities.");
+            toolTip.SetToolTip(NavalradioButton, "Selects all Naval-compatable facilities.");
             toolTip.SetToolTip(AirborneradioButton, "Selects all land units that can be air-dropped.");
         }
 
@@ -310,7 +310,7 @@ namespace SR2020 {
 					bShow = b1 == b2;
 
 					// make sure naval aircraft can't land on shortdeck carriers
-					if (!(nClassID < m_nFilterClassIDUpperBound && nClassID > m_nFilterClassLowerBound) && nClassID == constNavalAir && (m_UnitsFile[70].ToLower() == TRUE)) {
+					if (!(nClassID < m_nFilterClassIDUpperBound && nClassID > m_nFilterClassLowerBound) && m_nFilterElement == UnitRecord.const_nUseLongDeck && (m_UnitsFile[70].ToLower() == TRUE)) {
 						bShow = false;
 					}
 					
@@ -504,6 +504,8 @@ namespace SR2020 {
                 // Removing class IDs killes our ability to stop at the end of file. And 0 + 42 loops back to beginning of file thus never ends.
             }
             while (!m_UnitsFile.bEOF && m_UnitsFile.nCurrentLineIndex != m_UnitsFile.nEndOfSection);
+			// The label shows the whole count once the last batch is added
+			this.RecordNolabel.Text = Convert.ToString(nProgress);
 			
 			this.listView.EndUpdate();
 
@@ -696,9 +698,6 @@ namespace SR2020 {
 		}
 		
 		private void MultiColumnForm_FormClosing(object sender, FormClosingEventArgs e) {
-			// The Open menu is re-enabled even when the close is then cancelled.
-			m_ParentWin.OpenMenuItem.IsEnabled = true;
-			
 			// Allow Cancel of formclosing event
 			if (!PromptForSave()) {
 				e.Cancel = true;
@@ -706,6 +705,7 @@ namespace SR2020 {
 			}
 			m_UnitsFile.Close();
 			
+			m_ParentWin.OpenMenuItem.IsEnabled = true;
 			m_ParentWin.FileSaveMenuItem.IsEnabled = false;
 			m_ParentWin.FileSaveAsMenuItem.IsEnabled = false;
 			m_ParentWin.ViewerMenuItem.IsEnabled = true;
@@ -954,6 +954,7 @@ namespace SR2020 {
             // This removes the last control added, which is assumed to be m_ColumnList from
             // Editbutton_Click. Any control added after it would be removed instead.
             this.Controls.RemoveAt(this.Controls.Count - 1);
+            this.m_ColumnList.Dispose();
             this.m_ColumnList = null;
             this.m_EditText = null;
             if(this.m_DataTypeList != null)
@@ -972,8 +973,9 @@ namespace SR2020 {
 
             m_nEditSelection = m_ColumnList.SelectedItems[0].Index;
 
-            // Special case for uniqueID element that is easier to execute here
-            if (m_nEditSelection == 0 && 
+            // Special case for uniqueID element that is easier to execute here. With no next
+            // available ID the ID is typed in instead.
+            if (m_nEditSelection == 0 && this.NextUnitIDlabel.Text != UNKNOWN &&
                 DialogResult.Yes == MessageBox.Show("Do you want to use the next available Unit ID?",
                 "Unit ID Change", MessageBoxButtons.YesNo)) {
 
@@ -1058,12 +1060,15 @@ namespace SR2020 {
                     DialogResult ret = MessageBox.Show("Automatically assign a new Unit ID?", "Class ID Changed", MessageBoxButtons.YesNo);
                     if(ret == System.Windows.Forms.DialogResult.Yes) {
                         sNewID = GetNewID(null, nNewClass);
-                        m_ColumnList.Items[(int)UnitRecord.UnitElements.eID].SubItems[1].Text = sNewID;
+                        // With no free ID in the new class the unit keeps its ID.
+                        if (sNewID != UNKNOWN) {
+                            m_ColumnList.Items[(int)UnitRecord.UnitElements.eID].SubItems[1].Text = sNewID;
 
-                        int nNewId = System.Convert.ToInt32(sNewID);
-                        nNewId++;
-                        this.NextUnitIDlabel.Text = GetNewID(nNewId.ToString(), 
-                            System.Convert.ToInt32(nNewClass));
+                            int nNewId = System.Convert.ToInt32(sNewID);
+                            nNewId++;
+                            this.NextUnitIDlabel.Text = GetNewID(nNewId.ToString(), 
+                                System.Convert.ToInt32(nNewClass));
+                        }
                     }
                 }
 
@@ -1336,6 +1341,17 @@ namespace SR2020 {
                         }
                     }
                     
+                }
+                // New rows with IDs above every unit in the file are written before the section's end
+                else if (m_UnitsFile.nCurrentLineIndex == m_UnitsFile.nEndOfSection) {
+                    for(j=0; j < viewItems.Count; j++) {
+                        if(listView.Items[viewItems[j]].ImageIndex == IS_EDITED) {
+                            sw.WriteLine(MakeRecord(listView.Items[viewItems[j]]));
+                            listView.Items[viewItems[j]].ImageIndex = i;
+                            i++;
+                            this.progressBar1.PerformStep();
+                        }
+                    }
                 }
                 sw.WriteLine(sTemp);
                 i++;
