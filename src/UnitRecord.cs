@@ -10,10 +10,10 @@ namespace SR2020
     public class UnitRecord : CSVFile
     {
         /// <summary>
-        /// This is the highest column index in use, 0x84 = 132, which is the same value as
-        /// const_npic4. A full record therefore spans columns 0 to 132, which is 133 columns.
+        /// This is the highest column index in use, the same value as const_npic4. A full record
+        /// therefore spans columns 0 to 132, which is 133 columns.
         /// </summary>
-        public const int constMaxElement = 0x84;
+        public const int constMaxElement = 132;
         public const int const_nUnitID = 0;
         public const int const_nUnitName = 1;
         public const int const_nUnitClass = 2;
@@ -30,121 +30,117 @@ namespace SR2020
         private const int const_nBattalionSize = 13;
         private const int const_nSquadCrew = 14;
         private const int const_nUpgradeTo = 15;
+        private const int const_nReplacedBy = 16;
+        private const int const_nRefitTo = 17;
         /// <summary>
-        /// The indices are written in mixed hex and decimal, but they all run in one sequence. For
-        /// example, 0x10 = 16 and 0x11 = 17, so this sits directly after const_nUpgradeTo at 15.
-        /// </summary>
-        private const int const_nReplacedBy = 0x10;
-        private const int const_nRefitTo = 0x11;
-        /// <summary>
-        /// Column 18 (0x12) has no constant and is never read. In the element array it is the
+        /// Column 18 has no constant and is never read. In the element array it is the
         /// "unused1" placeholder, so the move speed field starts at 19.
         /// </summary>
-        private const int const_nMoveSpeed = 0x13;
+        private const int const_nMoveSpeed = 19;
         private const int const_nMissileCapacity = 20;
-        private const int const_nSpotType1 = 0x15;
-        private const int const_nSpotType2 = 0x16;
-        public const int const_nTechPrereq1 = 0x17;
-        public const int const_nTechPrereq2 = 0x18;
-        private const int const_nDaysToBuild = 0x19;
-        private const int const_nCostToBuild = 0x1a;
+        private const int const_nSpotType1 = 21;
+        private const int const_nSpotType2 = 22;
+        public const int const_nTechPrereq1 = 23;
+        public const int const_nTechPrereq2 = 24;
+        private const int const_nDaysToBuild = 25;
+        private const int const_nCostToBuild = 26;
         /// <summary>
-        /// Column 27 (0x1b) is skipped here. It is listed as "unused2" in the element array.
+        /// Column 27 is skipped here. It is listed as "unused2" in the element array.
         /// </summary>
-        private const int const_nUraniumCost = 0x1c;
-        private const int const_nWeight = 0x1d;
+        private const int const_nUraniumCost = 28;
+        private const int const_nWeight = 29;
         private const int const_nSupplyLevel = 30;
-        private const int const_nCargoCapacity = 0x1f;
-        private const int const_nMovementRange = 0x20;
+        private const int const_nCargoCapacity = 31;
+        private const int const_nMovementRange = 32;
         /// <summary>
-        /// Column 33 (0x21) is skipped here. It is listed as "unused4" in the element array.
+        /// Column 33 is skipped here. It is listed as "unused4" in the element array.
         /// </summary>
-        private const int const_nFuelCap = 0x22;
-        private const int const_nCombatTime = 0x23;
-        private const int const_nAmmoCapacity = 0x24;
-        private const int const_nSoftAtt0 = 0x25;
-        private const int const_nHardAtt1 = 0x26;
-        private const int const_nFortAtt2 = 0x27;
+        private const int const_nFuelCap = 34;
+        private const int const_nCombatTime = 35;
+        private const int const_nAmmoCapacity = 36;
+        private const int const_nSoftAtt0 = 37;
+        private const int const_nHardAtt1 = 38;
+        private const int const_nFortAtt2 = 39;
         private const int const_nCloseAirAtt3 = 40;
-        private const int const_nMidAirAtt4 = 0x29;
-        private const int const_nHighAirAtt5 = 0x2a;
-        private const int const_nSurfaceAtt6 = 0x2b;
-        private const int const_nSubAtt7 = 0x2c;
-        private const int const_nCCAtt8 = 0x2d;
-        private const int const_nGroundDef0 = 0x2e;
-        private const int const_nAirDef1 = 0x2f;
-        private const int const_nIndirectDef2 = 0x30;
-        private const int const_nCCDef3 = 0x31;
+        private const int const_nMidAirAtt4 = 41;
+        private const int const_nHighAirAtt5 = 42;
+        private const int const_nSurfaceAtt6 = 43;
+        private const int const_nSubAtt7 = 44;
+        private const int const_nCCAtt8 = 45;
+        private const int const_nGroundDef0 = 46;
+        private const int const_nAirDef1 = 47;
+        private const int const_nIndirectDef2 = 48;
+        private const int const_nCCDef3 = 49;
         private const int const_nLandAttrange0 = 50;
-        private const int const_nAirAttrange1 = 0x33;
-        private const int const_nSeaAttrange2 = 0x34;
-        private const int const_nSubAttrange3 = 0x35;
-        private const int const_bUpgrade = 0x36;
-        private const int const_nMissileUnit = 0x37;
-        public const int const_nIndirect = 0x38;
-        public const int const_nBallistic = 0x39;
-        private const int const_nNBCProtected = 0x3a;
+        private const int const_nAirAttrange1 = 51;
+        private const int const_nSeaAttrange2 = 52;
+        private const int const_nSubAttrange3 = 53;
+        private const int const_bUpgrade = 54;
+        private const int const_nMissileUnit = 55;
+        public const int const_nIndirect = 56;
+        public const int const_nBallistic = 57;
+        private const int const_nNBCProtected = 58;
         private const int const_nLimitedArc = 60;
-        private const int const_nAirCarrier = 0x3e;
-        private const int const_nDirectDefenseOnly = 0x3f;
-        private const int const_nECMunit = 0x40;
-        private const int const_nRiverCrossing = 0x42;
-        public const int const_nAirDrop = 0x43;
-        private const int const_nAirTanker = 0x44;
-        private const int const_nAirRefuelable = 0x45;
+        private const int const_nAirCarrier = 62;
+        private const int const_nDirectDefenseOnly = 63;
+        private const int const_nECMunit = 64;
+        private const int const_nRiverCrossing = 66;
+        public const int const_nAirDrop = 67;
+        private const int const_nAirTanker = 68;
+        private const int const_nAirRefuelable = 69;
         public const int const_nUseShortDeck = 70;
-        public const int const_nUseLongDeck = 0x47;
-        public const int const_nAmphibunit = 0x48;
-        private const int const_nBridgingUnit = 0x4b;
-        private const int const_nDemolition = 0x4c;
-        private const int const_nEngineer = 0x4d;
-        public const int const_nDockToUnload = 0x4e;
-        private const int const_nStandOff = 0x4f;
+        public const int const_nUseLongDeck = 71;
+        public const int const_nAmphibunit = 72;
+        private const int const_nBridgingUnit = 75;
+        private const int const_nDemolition = 76;
+        private const int const_nEngineer = 77;
+        public const int const_nDockToUnload = 78;
+        private const int const_nStandOff = 79;
         private const int const_nMoveFirePenalty = 80;
-        private const int const_nNoLandCap = 0x51;
-        private const int const_nHasProduction = 0x52;
-        private const int const_nCloseCombat = 0x54;
-        private const int const_nNavalPort = 0x55;
-        public const int const_nBase = 0x56;
-        public const int const_nIndustry = 0x57;
-        public const int const_nUrban = 0x58;
-        private const int const_nTransport = 0x59;
+        private const int const_nNoLandCap = 81;
+        private const int const_nHasProduction = 82;
+        private const int const_nCloseCombat = 84;
+        private const int const_nNavalPort = 85;
+        public const int const_nBase = 86;
+        public const int const_nIndustry = 87;
+        public const int const_nUrban = 88;
+        private const int const_nTransport = 89;
         /// <summary>
         /// This index (90) is an unused placeholder; PopulateRecord reads m_bBridging from
-        /// const_nBridgingUnit (0x4b = 75).
+        /// const_nBridgingUnit (75).
         /// </summary>
         private const int const_nBridging = 90;
-        private const int const_nRubble = 0x5b;
-        private const int const_nSynthetic = 0x5c;
-        private const int const_nContainer = 0x5e;
-        private const int const_nOnePerHex = 0x5f;
-        public const int const_nStrategicNuke = 0x61;
-        public const int const_nTacticalNuke = 0x62;
-        public const int const_nMissileLaunchAuth = 0x63;
+        private const int const_nRubble = 91;
+        private const int const_nSynthetic = 92;
+        private const int const_nContainer = 94;
+        private const int const_nOnePerHex = 95;
+        public const int const_nStrategicNuke = 97;
+        public const int const_nTacticalNuke = 98;
+        public const int const_nMissileLaunchAuth = 99;
         public const int const_nGuidedMissile = 100;
-        private const int const_nNoBuild = 0x65;
-        private const int const_nDefResearch = 0x66;
-        private const int const_nNoResearch = 0x67;
-        private const int const_nUsesLargePic = 0x68;
-        public const int const_nMissilePlatform = 0x6a;
-        private const int const_nMissilePoints = 0x6b;
-        public const int const_nKTYield = 0x6c;
-        public const int const_nCompatableComplex = 0x6d;
-        private const int const_nEntrenchmentBonus = 0x6f;
-        private const int const_nGroundMoveCost = 0x75;
-        private const int const_nNavalMoveCost = 0x76;
-        private const int const_nSourceBitMask = 0x77;
+        private const int const_nNoBuild = 101;
+        private const int const_nDefResearch = 102;
+        private const int const_nNoResearch = 103;
+        private const int const_nUsesLargePic = 104;
+        public const int const_nMissilePlatform = 106;
+        private const int const_nMissilePoints = 107;
+        public const int const_nKTYield = 108;
+        public const int const_nCompatableComplex = 109;
+        private const int const_nEntrenchmentBonus = 111;
+        private const int const_nGroundMoveCost = 117;
+        private const int const_nNavalMoveCost = 118;
+        private const int const_nSourceBitMask = 119;
         public const int const_nReqFacility1 = 120;
-        public const int const_nReqFacility2 = 0x79;
-        private const int const_nfireSNDA = 0x7b;
-        private const int const_nfireSNDB = 0x7c;
-        private const int const_nfireSNDC = 0x7d;
-        private const int const_nDeathSND = 0x7e;
-        private const int const_nMoveSND = 0x7f;
-        private const int const_npic1 = 0x81;
+        public const int const_nReqFacility2 = 121;
+        private const int const_nfireSNDA = 123;
+        private const int const_nfireSNDB = 124;
+        private const int const_nfireSNDC = 125;
+        private const int const_nDeathSND = 126;
+        private const int const_nMoveSND = 127;
+        private const int const_npic1 = 129;
         private const int const_npic2 = 130;
-        private const int const_npic3 = 0x83;
-        private const int const_npic4 = 0x84;
+        private const int const_npic3 = 131;
+        private const int const_npic4 = 132;
         private int m_nUnitID;
         private string m_szUnitName;
         private int m_nUnitClass;
@@ -247,11 +243,11 @@ namespace SR2020
         private int m_nReqFacility2;
 
         /// <summary>
-        /// 0x85 = 133 tells the base class how many columns a record has, one more than
-        /// constMaxElement. PopulateRecord then copies the fields of whatever record the base
-        /// constructor left current.
+        /// The base class is told how many columns a record has, one more than constMaxElement.
+        /// PopulateRecord then copies the fields of whatever record the base constructor left
+        /// current.
         /// </summary>
-        public UnitRecord(string sPathname) : base(sPathname, 0x85)
+        public UnitRecord(string sPathname) : base(sPathname, constMaxElement + 1)
         {
             this.PopulateRecord();
         }
@@ -279,7 +275,7 @@ namespace SR2020
                 // eDatatype.eNone, but some placeholders, such as "unused21" and "unused24", are
                 // typed eBool. Some named fields, such as "Picture Number" and "Base", are also
                 // flagged.
-                UnitElement[] elementArray = new UnitElement[] { new UnitElement("Unit ID", eDatatype.eInt, false), new UnitElement("Unit Name", eDatatype.eString, false), new UnitElement("Unit Class", eDatatype.eInt, false), new UnitElement("Picture Number", eDatatype.eInt, true), new UnitElement("Tech Level", eDatatype.eInt, false), new UnitElement("Year Obsolete", eDatatype.eInt, false), new UnitElement("Market Avail", eDatatype.eInt, false), new UnitElement("Target Type", eDatatype.eInt, false), new UnitElement("Move Type", eDatatype.eInt, false), new UnitElement("Initiative", eDatatype.eInt, false), new UnitElement("Stealth", eDatatype.eInt, false), new UnitElement("Carrier Capacity", eDatatype.eInt, false), new UnitElement("Region Code", eDatatype.eString, false), new UnitElement("Battalion Size", eDatatype.eInt, false), new UnitElement("Squad Crew", eDatatype.eInt, false), new UnitElement("Upgrade To", eDatatype.eInt, true), 
+                UnitElementArray = new UnitElement[] { new UnitElement("Unit ID", eDatatype.eInt, false), new UnitElement("Unit Name", eDatatype.eString, false), new UnitElement("Unit Class", eDatatype.eInt, false), new UnitElement("Picture Number", eDatatype.eInt, true), new UnitElement("Tech Level", eDatatype.eInt, false), new UnitElement("Year Obsolete", eDatatype.eInt, false), new UnitElement("Market Avail", eDatatype.eInt, false), new UnitElement("Target Type", eDatatype.eInt, false), new UnitElement("Move Type", eDatatype.eInt, false), new UnitElement("Initiative", eDatatype.eInt, false), new UnitElement("Stealth", eDatatype.eInt, false), new UnitElement("Carrier Capacity", eDatatype.eInt, false), new UnitElement("Region Code", eDatatype.eString, false), new UnitElement("Battalion Size", eDatatype.eInt, false), new UnitElement("Squad Crew", eDatatype.eInt, false), new UnitElement("Upgrade To", eDatatype.eInt, true), 
                     new UnitElement("Replaced By", eDatatype.eInt, true), new UnitElement("Refit To", eDatatype.eInt, true), new UnitElement("unused1", eDatatype.eNone, true), new UnitElement("Move Speed", eDatatype.eInt, false), new UnitElement("Missile Capacity", eDatatype.eInt, false), new UnitElement("Radar Spot Type", eDatatype.eInt, false), new UnitElement("Sonar Spot Type", eDatatype.eInt, false), new UnitElement("Tech Prereq1", eDatatype.eInt, false), new UnitElement("Tech Prereq2", eDatatype.eInt, false), new UnitElement("Days To Build", eDatatype.eFloat, false), new UnitElement("Cost To Build", eDatatype.eFloat, false), new UnitElement("unused2", eDatatype.eNone, true), new UnitElement("Uranium Cost", eDatatype.eFloat, false), new UnitElement("Weight", eDatatype.eFloat, false), 
                     new UnitElement("Supply Level", eDatatype.eFloat, false), new UnitElement("Cargo Capacity", eDatatype.eFloat, false), new UnitElement("Movement Range", eDatatype.eInt, false), new UnitElement("unused4", eDatatype.eNone, true), new UnitElement("Fuel Cap", eDatatype.eFloat, false), new UnitElement("Combat Time", eDatatype.eFloat, false), new UnitElement("Ammo Capacity", eDatatype.eFloat, false), new UnitElement("Soft Att", eDatatype.eInt, false), new UnitElement("Hard Att", eDatatype.eInt, false), new UnitElement("Fort Att", eDatatype.eInt, false), new UnitElement("Close Air Att", eDatatype.eInt, false), new UnitElement("Mid Air Att", eDatatype.eInt, false), new UnitElement("High Air Att", eDatatype.eInt, false), new UnitElement("Surface Att", eDatatype.eInt, false), 
                     new UnitElement("Sub Att", eDatatype.eInt, false), new UnitElement("CC Att", eDatatype.eInt, false), new UnitElement("Ground Def", eDatatype.eInt, false), new UnitElement("Air Def", eDatatype.eInt, false), new UnitElement("Indirect Def", eDatatype.eInt, false), new UnitElement("CC Def", eDatatype.eInt, false), new UnitElement("Land Att Range", eDatatype.eInt, false), new UnitElement("Air Att Range", eDatatype.eInt, false), new UnitElement("Sea Att Range", eDatatype.eInt, false), new UnitElement("Sub Att Range", eDatatype.eInt, false), new UnitElement("Upgrade", eDatatype.eBool, false), new UnitElement("Missile Unit", eDatatype.eBool, false), new UnitElement("Indirect", eDatatype.eBool, false), new UnitElement("Ballistic", eDatatype.eBool, false), new UnitElement("NBC Protected", eDatatype.eBool, true), 
@@ -290,12 +286,10 @@ namespace SR2020
                     new UnitElement("Ground Move Cost", eDatatype.eInt, false), new UnitElement("Naval Move Cost", eDatatype.eInt, false), new UnitElement("Source Bit Mask", eDatatype.eInt, false), new UnitElement("Req Facility 1", eDatatype.eInt, false), new UnitElement("Req Facility 2", eDatatype.eInt, false), new UnitElement("unused32", eDatatype.eNone, true), new UnitElement("unused33", eDatatype.eNone, true), new UnitElement("unused34", eDatatype.eNone, true), new UnitElement("unused35", eDatatype.eNone, true), new UnitElement("unused36", eDatatype.eNone, true), new UnitElement("unused37", eDatatype.eNone, true), new UnitElement("unused38", eDatatype.eNone, true), new UnitElement("unused39", eDatatype.eNone, true), new UnitElement("unused40", eDatatype.eNone, true), new UnitElement("unused41", eDatatype.eNone, true), 
                     new UnitElement("unused42", eDatatype.eNone, true)
                  };
-                UnitElementArray = elementArray;
             }
             catch (SystemException exception)
             {
-                string message = string.Format("Cannot allocate UnitElementArray: {0}.", exception.Message);
-                System.Windows.Forms.MessageBox.Show(message);
+                System.Windows.Forms.MessageBox.Show(string.Format("Cannot allocate UnitElementArray: {0}.", exception.Message));
                 return false;
             }
             return true;
@@ -311,17 +305,17 @@ namespace SR2020
         {
             int nRecord = this.nFirstRecordIndex;
             nRecord = this.GetRecord(nRecord);
-            int num2 = 0;
+            int nUnitID = 0;
             do
             {
                 // Lines with 15 or fewer fields are skipped and their first column is not read as
                 // an ID. This keeps short or non-unit lines out of the comparison.
-                if (this.Count > 15)
+                if (this.Count > MultiColumnForm.UNIT_ELEMENT_THRESHOLD)
                 {
-                    num2 = this.GetInt(0);
-                    if (num2 >= nTargetID)
+                    nUnitID = this.GetInt(0);
+                    if (nUnitID >= nTargetID)
                     {
-                        return num2;
+                        return nUnitID;
                     }
                 }
                 // The end-of-file flag is checked before moving on, so the last record is still
@@ -363,9 +357,8 @@ namespace SR2020
                 // known to succeed.
                 Convert.ToInt32(sUnitID);
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                string message = exception.Message;
                 System.Windows.Forms.MessageBox.Show("This Unit ID must be an integer.", "Format Error");
                 return false;
             }
@@ -375,12 +368,12 @@ namespace SR2020
             int nCurrentLineIndex = this.nCurrentLineIndex;
             int nRecord = this.nFirstRecordIndex;
             nRecord = this.GetRecord(nRecord);
-            int num3 = Convert.ToInt32(sUnitID);
+            int nUnitID = Convert.ToInt32(sUnitID);
             do
             {
                 // The field-count guard is the same one used in GetGreaterOrEqual. Lines with 15
                 // or fewer fields can never count as duplicates.
-                if ((this.Count > 15) && (num3 == this.GetInt(0)))
+                if ((this.Count > MultiColumnForm.UNIT_ELEMENT_THRESHOLD) && (nUnitID == this.GetInt(0)))
                 {
                     return false;
                 }
