@@ -59,8 +59,8 @@ namespace SR2020 {
 		private MainWindow m_ParentWin;
 		
 		private int m_nFilterClassID;
+		private int m_nFilterClassIDLowerBound;
 		private int m_nFilterClassIDUpperBound;
-		private int m_nFilterClassLowerBound;
 		private int m_nFilterElement;
 		private string m_sFilterValue;
 		private bool m_bFilterNegate;
@@ -127,7 +127,7 @@ namespace SR2020 {
 				m_ListClasses[14] = "Air Transports";
 				m_ListClasses[20] = "Sea Transports";
 				m_ListClasses[8] = "All Missiles";
-				m_ListClasses[21] = "All Facilities";
+				m_ListClasses[constClassFacilities] = "All Facilities";
 				m_ListClasses.Add("Amphib");		// 22
 				m_ListClasses.Add("Airborne");		// 23
 				m_ListClasses.Add("Amphibious");	// 24
@@ -240,10 +240,10 @@ namespace SR2020 {
             if ((nClass < 15 || nClass > 20) && (nClass != constSea && nClass != constAmphibious) || nClass == ALL_CLASSES) {
                 ClearAll(SeagroupBox.Controls);
             }
-            if (nClass != 8 && (nClass < 28 || nClass > 34) || nClass == ALL_CLASSES) {
+            if (nClass != 8 && (nClass < constICBM || nClass > constSubLaunched) || nClass == ALL_CLASSES) {
                 ClearAll(MissilegroupBox.Controls);
             }
-            if ((nClass != 21) && (nClass < 35 || nClass > 38) || nClass == ALL_CLASSES) {
+            if ((nClass != constClassFacilities) && (nClass < constUrban || nClass > constNaval) || nClass == ALL_CLASSES) {
                 ClearAll(FacilitiesgroupBox.Controls);
             }
         }
@@ -285,11 +285,10 @@ namespace SR2020 {
 			if (m_nFilterClassID > INVALID_CLASS && nClassID != m_nFilterClassID)
                 bShow = false;
 
-            if (bShow && m_nFilterClassIDUpperBound > INVALID_CLASS) {
-                // The field names are swapped: the "UpperBound" field holds the lowest class ID in
-                // the range and the "LowerBound" field holds the highest. Example: All Air sets 7
-                // and 14, so only classes 7 through 14 pass.
-                if (nClassID < m_nFilterClassIDUpperBound || nClassID > m_nFilterClassLowerBound)
+            if (bShow && m_nFilterClassIDLowerBound > INVALID_CLASS) {
+                // The bounds are inclusive. Example: All Air sets 7 and 14, so only classes 7
+                // through 14 pass.
+                if (nClassID < m_nFilterClassIDLowerBound || nClassID > m_nFilterClassIDUpperBound)
                     bShow = false;
 
             }
@@ -310,7 +309,7 @@ namespace SR2020 {
 					bShow = b1 == b2;
 
 					// make sure naval aircraft can't land on shortdeck carriers
-					if (!(nClassID < m_nFilterClassIDUpperBound && nClassID > m_nFilterClassLowerBound) && m_nFilterElement == UnitRecord.const_nUseLongDeck && (m_UnitsFile[70].ToLower() == TRUE)) {
+					if (!(nClassID < m_nFilterClassIDLowerBound && nClassID > m_nFilterClassIDUpperBound) && m_nFilterElement == UnitRecord.const_nUseLongDeck && (m_UnitsFile[UnitRecord.const_nUseShortDeck].ToLower() == TRUE)) {
 						bShow = false;
 					}
 					
@@ -327,7 +326,7 @@ namespace SR2020 {
 						val = (int) Convert.ToDouble(sValue);
 					
 					// hack for ID fields where we want to match any ID among the list
-					if (m_nFilterElement == 106 || m_nFilterElement == 109)
+					if (m_nFilterElement == UnitRecord.const_nMissilePlatform || m_nFilterElement == UnitRecord.const_nCompatableComplex)
 						bShow = ((val & fval) > 0);
 					else
 						bShow = (val == fval);
@@ -531,8 +530,8 @@ namespace SR2020 {
 		}
 
         private void ResetQuery() {
+			m_nFilterClassIDLowerBound = INVALID_CLASS;
 			m_nFilterClassIDUpperBound = INVALID_CLASS;
-			m_nFilterClassLowerBound = INVALID_CLASS;
 			m_nFilterElement = INVALID_CLASS;
 			m_sFilterValue = "";
 			m_bFilterNegate = false;
@@ -563,48 +562,47 @@ namespace SR2020 {
 
             // IDs 0 to 21 are real file classes and are used as they stand. Higher IDs are
             // pseudo-classes that are mapped here to a class, range and element filter.
-            if (m_nFilterClassID > 21) {
+            if (m_nFilterClassID > constClassFacilities) {
                 switch (m_nFilterClassID) {
                 case constAmphib:
                     m_nFilterClassID = INVALID_CLASS;
-                    m_nFilterElement = 72;			// #require_amphib
+                    m_nFilterElement = UnitRecord.const_nAmphibunit;			// #require_amphib
 					m_sFilterValue = TRUE;
                     break;
                 case constAirDrop:
                     m_nFilterClassID = INVALID_CLASS; 
-                    m_nFilterElement = 67;			// #attack_drop_capable
+                    m_nFilterElement = UnitRecord.const_nAirDrop;			// #attack_drop_capable
 					m_sFilterValue = TRUE;
                     break;
                 case constAmphibious:
                     m_nFilterClassID = 20;
-                    m_nFilterElement = 78;			// Invade_beach_no_dock
+                    m_nFilterElement = UnitRecord.const_nDockToUnload;			// Invade_beach_no_dock
 					m_sFilterValue = FALSE;
                     break;
                 case constLand:
                     m_nFilterClassID = INVALID_CLASS;
-                    // These bounds are inclusive and use the swapped field names described in
-                    // FilterClass.
-                    m_nFilterClassIDUpperBound = 0;
-                    m_nFilterClassLowerBound = 6;
+                    // These bounds are inclusive, as FilterClass reads them.
+                    m_nFilterClassIDLowerBound = 0;
+                    m_nFilterClassIDUpperBound = 6;
                     break;
                 case constAir:
                     m_nFilterClassID = INVALID_CLASS;
-                    m_nFilterClassIDUpperBound = 7;
-                    m_nFilterClassLowerBound = 14;
+                    m_nFilterClassIDLowerBound = 7;
+                    m_nFilterClassIDUpperBound = 14;
                     break;
                 case constSea:
                     m_nFilterClassID = INVALID_CLASS;
-                    m_nFilterClassIDUpperBound = 15;
-                    m_nFilterClassLowerBound = 20;
+                    m_nFilterClassIDLowerBound = 15;
+                    m_nFilterClassIDUpperBound = 20;
                     break;
                 case constICBM:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 100;			//make_guided
+                    m_nFilterElement = UnitRecord.const_nGuidedMissile;			//make_guided
 					m_sFilterValue = FALSE;
                     break;
                 case constNukes:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 108;			//k_tmiss-nuke
+                    m_nFilterElement = UnitRecord.const_nKTYield;			//k_tmiss-nuke
 					m_sFilterValue = "0";
 					// Negated match against "0": any nonzero value of element 108 counts as a
 					// nuke.
@@ -612,59 +610,59 @@ namespace SR2020 {
                     break;
                 case constDirectFire:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 56;			//k_tmiss-indirect
+                    m_nFilterElement = UnitRecord.const_nIndirect;			//k_tmiss-indirect
 					m_sFilterValue = FALSE;
                     break;
                 case constLandLaunched:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 106;			//k_launched
+                    m_nFilterElement = UnitRecord.const_nMissilePlatform;			//k_launched
 					m_sFilterValue = "1";
                     break;
                 case constAirLaunched:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 106;
+                    m_nFilterElement = UnitRecord.const_nMissilePlatform;
                     m_sFilterValue = "2";
                     break;
                 case constSeaLaunched:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 106;
+                    m_nFilterElement = UnitRecord.const_nMissilePlatform;
                     m_sFilterValue = "4";
                     break;
                 case constSubLaunched:
                     m_nFilterClassID = 8;
-                    m_nFilterElement = 106;
+                    m_nFilterElement = UnitRecord.const_nMissilePlatform;
                     m_sFilterValue = "8";
                     break;
                 case constUrban:
-                    m_nFilterClassID = 21;
-                    m_nFilterElement = 88;			//k_facility_urban
+                    m_nFilterClassID = constClassFacilities;
+                    m_nFilterElement = UnitRecord.const_nUrban;			//k_facility_urban
 					m_sFilterValue = TRUE;
                     break;
                 case constIndustrial:
-                    m_nFilterClassID = 21;
-                    m_nFilterElement = 87;			//industrial
+                    m_nFilterClassID = constClassFacilities;
+                    m_nFilterElement = UnitRecord.const_nIndustry;			//industrial
 					m_sFilterValue = TRUE;
                     break;
                 case constMilitary:
-                    m_nFilterClassID = 21;
-                    m_nFilterElement = 109;			//k_launch_fac_type
+                    m_nFilterClassID = constClassFacilities;
+                    m_nFilterElement = UnitRecord.const_nCompatableComplex;			//k_launch_fac_type
 					m_sFilterValue = "4";            // K_FACTYPE_MILITARY
                     break;
                 case constNaval:
-                    m_nFilterClassID = 21;
-                    m_nFilterElement = 109;
+                    m_nFilterClassID = constClassFacilities;
+                    m_nFilterElement = UnitRecord.const_nCompatableComplex;
 					m_sFilterValue = "8";			//K_FACTYPE_NAVAL (8)                    
                     break;
                 case constTransportHelo:
                     m_nFilterClassID = 14;
-                    m_nFilterElement = 70;			// #ASW_helicopter=true
+                    m_nFilterElement = UnitRecord.const_nUseShortDeck;			// #ASW_helicopter=true
 					m_sFilterValue = TRUE;
                     break;
                 case constNavalAir:
                     m_nFilterClassID = INVALID_CLASS;
-                    m_nFilterClassIDUpperBound = 7;
-                    m_nFilterClassLowerBound = 14;
-                    m_nFilterElement = 71;			// #allow_carrier = true
+                    m_nFilterClassIDLowerBound = 7;
+                    m_nFilterClassIDUpperBound = 14;
+                    m_nFilterElement = UnitRecord.const_nUseLongDeck;			// #allow_carrier = true
 					m_sFilterValue = TRUE;
                     break;
                 default:
@@ -747,8 +745,7 @@ namespace SR2020 {
             }
             else {
                 try {nStart = Convert.ToInt32(sStartingID);}
-                catch(Exception e) {
-					string sMessage = e.Message;
+                catch(Exception) {
 					MessageBox.Show(String.Format("Invalid Starting Unit ID :{0}", sStartingID), "Invalid Unit ID");
 					return UNKNOWN;
 				}
@@ -842,11 +839,8 @@ namespace SR2020 {
             this.Controls.Add(m_ColumnList);
 
 
-            ListViewItem rec = listView.Items[m_nSourceRow];
             int n = listView.Items[m_nSourceRow].SubItems.Count;
             m_DataTypeList = new List<UnitRecord.eDatatype>(85);
-
-            int count = 0;
 
             // Only used elements get a row in the editor. m_DataTypeList is filled in the same
             // order, so an editor row index maps to its data type.
@@ -860,7 +854,6 @@ namespace SR2020 {
                     m_ColumnList.Items.Add(li);
 
                     m_DataTypeList.Add(m_UnitElementArray[i].DataType);
-                    count++;
                 }
             }
 
@@ -1067,7 +1060,7 @@ namespace SR2020 {
                             int nNewId = System.Convert.ToInt32(sNewID);
                             nNewId++;
                             this.NextUnitIDlabel.Text = GetNewID(nNewId.ToString(), 
-                                System.Convert.ToInt32(nNewClass));
+                                nNewClass);
                         }
                     }
                 }
@@ -1260,7 +1253,7 @@ namespace SR2020 {
             this.RecordNolabel.Text = "0";
             // Every class is included so that records outside the current filter are still copied
             // to the output.
-            m_nFilterClassID = 42;  // Must check all classes especially after filter applied
+            m_nFilterClassID = ALL_CLASSES;  // Must check all classes especially after filter applied
 
             // Count the number of records for the progressbar
             this.progressBar1.Maximum = PreviewRecords(m_UnitsFile);
@@ -1300,8 +1293,7 @@ namespace SR2020 {
 
                 if (this.m_UnitsFile.IsUnitRecord()) {   // non-unit lines are section headers and end-of-file
                     // Get record id
-                    string s = "";
-                    s = this.m_UnitsFile.GetLine;
+                    string s = this.m_UnitsFile.GetLine;
                     int nComma = s.IndexOf(',');
                     // The ID is the text before the first comma. A unit line with no comma makes
                     // Substring throw.
