@@ -66,7 +66,7 @@ namespace SR2020
         }
         public void SetValue(RegistryKey cKey, string sKey, string sValue)
         {
-            cKey.SetValue(sKey, (object)sValue);
+            cKey.SetValue(sKey, sValue);
         }
         public void DeleteValue(RegistryKey cKey, string sValue)
         {

@@ -265,20 +265,20 @@ namespace SR2020
                 if (sData[j] == '"')
                 {
                     j = j + 1;
-                    int ee = sData.Substring(j).IndexOf("\"");
+                    int nCloseQuote = sData.Substring(j).IndexOf("\"");
                     // When the closing quote lies past the next comma, the comma sits inside the
-                    // quotes, so i is moved to the first comma after the closing quote. ee is
-                    // counted from j and i from the opening quote at j - 1, so for "a,b",c the
-                    // element is a,b wherever it stands on the line.
-                    if (ee > i)
+                    // quotes, so i is moved to the first comma after the closing quote.
+                    // nCloseQuote is counted from j and i from the opening quote at j - 1, so for
+                    // "a,b",c the element is a,b wherever it stands on the line.
+                    if (nCloseQuote > i)
                     {
-                        i = ee + 1;
+                        i = nCloseQuote + 1;
                         for (; j - 1 + i < sData.Length && sData[j - 1 + i] != ',';) i++;
                     }
-                    if (j >= sData.Length || ee <= -1) break;
+                    if (j >= sData.Length || nCloseQuote <= -1) break;
                     // Only the text between the quotes is kept; anything between the closing quote
                     // and the next comma is dropped.
-                    Add(sData.Substring(j, ee));
+                    Add(sData.Substring(j, nCloseQuote));
                     if (i < 0) break;
                     // The loop advances by j + i + 1, so j is stepped back one to match the quote
                     // it skipped.
@@ -363,7 +363,7 @@ namespace SR2020
             string s = this[nElement].ToLower();
             // Any field containing "true" anywhere counts as true, so "untrue" returns true as
             // well.
-            return s.Substring(0).IndexOf("true") > -1 ;
+            return s.IndexOf("true") > -1 ;
         }
 
 
